@@ -14,8 +14,8 @@ namespace DllRegistra
                 if (args.Length > 0)
                 {
                     // The path is quoted so a library path containing spaces stays one argument;
-                    // /s suppresses regsvr32's message boxes, so success or failure is never
-                    // shown.
+                    // /s suppresses regsvr32's message boxes, so success or failure is shown only
+                    // by the exit code, which is handed on.
                     string arguments = " /s \"" + args[0] + "\"";
                     Process process = new Process();
                     ProcessStartInfo startInfo = process.StartInfo;
@@ -29,6 +29,7 @@ namespace DllRegistra
                     startInfo.RedirectStandardOutput = true;
                     process.Start();
                     process.WaitForExit();
+                    Environment.ExitCode = process.ExitCode;
                     process.Close();
                 }
             }
